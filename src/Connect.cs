@@ -40,6 +40,10 @@ namespace StrokeScribeAddin
         /// the chosen symbology".
         /// </summary>
         string textbox;
+        /// <summary>
+        /// The barcode control that OnInsertAx last inserted; OnInsertDoc sets its symbology and text.
+        /// </summary>
+        object insertedControl;
 
         //Constructors
         public Connect() : base()
@@ -135,6 +139,7 @@ namespace StrokeScribeAddin
                     var ws = (Microsoft.Office.Interop.Excel.Worksheet)ExcelApp.ActiveSheet;
                     Microsoft.Office.Interop.Excel.OLEObject shp = ws.Shapes.AddOLEObject("STROKESCRIBE.StrokeScribeCtrl.1"
                         ).OLEFormat.Object;
+                    insertedControl = shp.Object;
                     break;
                 case AppType.Word:
                     // Word's COM method takes optional arguments by reference, so each one must be
@@ -145,13 +150,13 @@ namespace StrokeScribeAddin
                     Width = Missing.Value;
                     Height = Missing.Value;
                     Anchor = Missing.Value;
-                    WordApp.ActiveDocument.Shapes.AddOLEControl(ref ProgID, ref Left, ref Top, ref Width, ref Height, ref Anchor);
+                    insertedControl = WordApp.ActiveDocument.Shapes.AddOLEControl(ref ProgID, ref Left, ref Top, ref Width, ref Height, ref Anchor).OLEFormat.Object;
                     break;
                 case AppType.PPoint:
                     // Left and top put the object one point from the slide's top-left corner, and
                     // -1 for width and height leaves the size to PowerPoint. It goes into the
                     // slide range of the current selection.
-                    PpApp.ActiveWindow.Selection.SlideRange.Shapes.AddOLEObject(
+                    insertedControl = PpApp.ActiveWindow.Selection.SlideRange.Shapes.AddOLEObject(
                         Left: 1f,
                         Top: 1f,
                         Width: -1f,
@@ -163,7 +168,7 @@ namespace StrokeScribeAddin
                         IconIndex: 0,
                         IconLabel: "",
                         Link: Microsoft.Office.Core.MsoTriState.msoFalse
-                        );
+                        ).OLEFormat.Object;
                     break;
                 case AppType.Visio:
                     var WINSTYLE_DLGFRAME = 0x2000;
@@ -175,6 +180,7 @@ namespace StrokeScribeAddin
                         "STROKESCRIBE.StrokeScribeCtrl.1",
                         WINSTYLE_DLGFRAME + WINSTYLE_VISIBLE);
                     Vshp.Resize(Microsoft.Office.Interop.Visio.VisResizeDirection.visResizeDirSW, 100.0, Microsoft.Office.Interop.Visio.VisUnitCodes.visPercent);
+                    insertedControl = Vshp.Object;
                     break;
             }
         }
@@ -261,6 +267,21 @@ namespace StrokeScribeAddin
             // The text and symbology go on to OnInsertDoc with a null control, since this call
             // does not come from a ribbon button.
             OnInsertDoc(null, txt, alph);
+        }
+        /// <summary>
+        /// Inserts the barcode control as OnInsertAx does for this host, then gives it the symbology
+        /// and text. An Unknown host inserts nothing, so there is no control to set.
+        /// </summary>
+        public void OnInsertDoc(IRibbonControl control, string txt, enumAlphabet alph)
+        {
+            OnInsertAx(control);
+            StrokeScribeCtrl barcode = insertedControl as StrokeScribeCtrl;
+            if (barcode == null)
+            {
+                return;
+            }
+            barcode.Alphabet = alph;
+            barcode.Text = txt;
         }
         public void OnOpenDoc(IRibbonControl control)
         {
