@@ -29,7 +29,7 @@ namespace StrokeScribeAddin
         /// Ribbon handle saved by OnRbnLoad; OnClearInput needs it to refresh the edit box, so the
         /// ribbon must have loaded before Clear is used.
         /// </summary>
-        private IRibbonUI rbbn;
+        private IRibbonUI ribbon;
         /// <summary>
         /// Set once in OnConnection; stays Unknown for any other host, in which case every switch
         /// on it matches no case and the actions do nothing.
@@ -108,7 +108,7 @@ namespace StrokeScribeAddin
         }
         public void OnRbnLoad(IRibbonUI r)
         {
-            rbbn = r;
+            ribbon = r;
         }
         public void OnInputChange(IRibbonControl control, string text)
         {
@@ -121,7 +121,7 @@ namespace StrokeScribeAddin
             textbox = "";
             // Invalidating makes Office query this control's callbacks again, so the edit box now
             // shows the emptied value instead of the old text.
-            rbbn.InvalidateControl("text-input");
+            ribbon.InvalidateControl("text-input");
         }
         public string OnEditText(IRibbonControl control)
         {
