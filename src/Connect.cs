@@ -319,14 +319,14 @@ namespace StrokeScribeAddin
                     }
                     else
                     {
-                        object obj = cont;
-                        object obj22 = Missing.Value;
-                        object obj33 = Missing.Value;
-                        object obj44 = Missing.Value;
-                        object obj55 = Missing.Value;
-                        object obj66 = Missing.Value;
-                        object obj77 = Missing.Value;
-                        WordApp.ActiveDocument.FollowHyperlink(ref obj, ref obj22, ref obj33, ref obj44, ref obj55, ref obj66, ref obj77);
+                        obj1 = cont;
+                        obj2 = Missing.Value;
+                        obj3 = Missing.Value;
+                        obj4 = Missing.Value;
+                        obj5 = Missing.Value;
+                        obj6 = Missing.Value;
+                        obj7 = Missing.Value;
+                        WordApp.ActiveDocument.FollowHyperlink(ref obj1, ref obj2, ref obj3, ref obj4, ref obj5, ref obj6, ref obj7);
                     }
                 break;
                 case AppType.PPoint:
